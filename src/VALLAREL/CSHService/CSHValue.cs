@@ -1,4 +1,4 @@
-namespace VALLAREL.CSHService {
+namespace VALLAREL {
     using System.Runtime.Serialization;
     using System;
     

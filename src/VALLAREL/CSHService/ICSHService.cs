@@ -419,4 +419,8 @@ namespace VALLAREL.CSHService {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ICSHService/IsVALLARELLicensed", ReplyAction="http://tempuri.org/ICSHService/IsVALLARELLicensedResponse")]
         System.Threading.Tasks.Task<bool> IsVALLARELLicensedAsync();
     }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    internal interface ICSHServiceChannel : VALLAREL.CSHService.ICSHService, System.ServiceModel.IClientChannel {
+    }
 }
