@@ -2,10 +2,15 @@
 // connected from the start, whose content comes from ECM.txt beside this program.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using System.ServiceModel;
+using System.Text;
 using System.Threading;
 
 namespace Torlalor.ScriptingServiceManager
@@ -28,11 +33,25 @@ namespace Torlalor.ScriptingServiceManager
         private readonly Dictionary<string, string> batch = new Dictionary<string, string>();
         private readonly Dictionary<ulong, byte> memory = new Dictionary<ulong, byte>();
         private readonly Dictionary<string, string> config = new Dictionary<string, string>();
+        private readonly List<string> activeFaults = new List<string>();
+        private readonly List<string> inactiveFaults = new List<string>();
+        private readonly List<string> monitored = new List<string>();
+        private readonly List<string> broadcast = new List<string>();
+        private readonly List<string[]> samples = new List<string[]>();
         private readonly ulong deviceAddress;
         private string securityStatus;
         private string changeLockOwner = string.Empty;
         private bool connected = true;
         private bool holding;
+        private bool monitoring;
+        private bool broadcasting;
+        private bool uploaded;
+        private ushort channelId;
+        private Sampler monitorLog;
+        private Sampler broadcastLog;
+        private Sampler recording;
+        private StreamWriter trace;
+        private UdpClient stream;
 
         public CSHService()
         {
@@ -59,6 +78,12 @@ namespace Torlalor.ScriptingServiceManager
                             States = List(fields[3]).Select(state => state.Split('=')).ToDictionary(state => state[0], state => state[1]),
                             Value = fields[4]
                         };
+                        break;
+                    case "activeFaults":
+                        activeFaults.AddRange(List(value));
+                        break;
+                    case "inactiveFaults":
+                        inactiveFaults.AddRange(List(value));
                         break;
                 }
             }
@@ -311,13 +336,13 @@ namespace Torlalor.ScriptingServiceManager
 
         public int SetCSHConfig(string parameter, string value)
         {
-            if (string.IsNullOrEmpty(parameter))
-                return (int)ReturnCodes.ERR_INVALID_CONFIG_ELEMENT;
-            lock (ecm)
+            return Tool(() =>
             {
+                if (string.IsNullOrEmpty(parameter))
+                    return ReturnCodes.ERR_INVALID_CONFIG_ELEMENT;
                 config[parameter] = value;
-            }
-            return (int)ReturnCodes.SUCCESS;
+                return ReturnCodes.SUCCESS;
+            });
         }
 
         public CSHValue GetErrorString(int errorCode)
@@ -335,19 +360,534 @@ namespace Torlalor.ScriptingServiceManager
                 : new CSHValue { ReturnCode = (int)ReturnCodes.SUCCESS, ReturnValue = operation + ";ACK", ArrayReturnValue = List(inputArguments) });
         }
 
-        // Every call that reaches the ECM comes through here, one at a time; once the ECM is
-        // detached it answers ERR_NOT_CONNECTED.
-        private CSHValue Answer(Func<CSHValue> call)
+        public CSHValue GetActiveFaultCodes()
         {
-            lock (ecm)
+            return Answer(() => FaultCodes(FaultType.Active));
+        }
+
+        public CSHValue GetInactiveFaultCodes()
+        {
+            return Answer(() => FaultCodes(FaultType.Inactive));
+        }
+
+        // Active, then inactive.
+        public CSHValue GetAllFaultCodes()
+        {
+            return Answer(() => FaultCodes(FaultType.All));
+        }
+
+        private CSHValue FaultCodes(FaultType type)
+        {
+            IEnumerable<string> faults = type == FaultType.Active ? activeFaults
+                : type == FaultType.Inactive ? inactiveFaults
+                : activeFaults.Concat(inactiveFaults);
+            return new CSHValue { ReturnCode = (int)ReturnCodes.SUCCESS, ArrayReturnValue = faults.ToArray() };
+        }
+
+        public int ClearActiveFaultCodes()
+        {
+            return Code(() => ClearFaults(FaultType.Active));
+        }
+
+        public int ClearInactiveFaultCodes()
+        {
+            return Code(() => ClearFaults(FaultType.Inactive));
+        }
+
+        public int ClearAllFaultCodes()
+        {
+            return Code(() => ClearFaults(FaultType.All));
+        }
+
+        // Takes a FaultType name, in any case.
+        public int ClearFaultCodes(string faultType)
+        {
+            return Code(() =>
             {
-                return connected ? call() : Value(ReturnCodes.ERR_NOT_CONNECTED);
+                string name = Enum.GetNames(typeof(FaultType)).FirstOrDefault(type => type.Equals(faultType, StringComparison.OrdinalIgnoreCase));
+                return name == null ? ReturnCodes.ERR_INVALID_PARAMETER : ClearFaults((FaultType)Enum.Parse(typeof(FaultType), name));
+            });
+        }
+
+        private ReturnCodes ClearFaults(FaultType type)
+        {
+            if (type != FaultType.Inactive)
+                activeFaults.Clear();
+            if (type != FaultType.Active)
+                inactiveFaults.Clear();
+            return ReturnCodes.SUCCESS;
+        }
+
+        public int AddMonitorParameter(string parameter)
+        {
+            return Code(() =>
+            {
+                if (!parameters.ContainsKey(parameter ?? string.Empty))
+                    return ReturnCodes.ERR_INVALID_PARAMETER;
+                if (!monitored.Contains(parameter))
+                    monitored.Add(parameter);
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        public int RemoveMonitorParameter(string parameter)
+        {
+            return Code(() => monitored.Remove(parameter) ? ReturnCodes.SUCCESS : ReturnCodes.ERR_INVALID_PARAMETER);
+        }
+
+        public int RemoveAllMonitorParameters()
+        {
+            return Code(() =>
+            {
+                monitored.Clear();
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        public int StartMonitor(string monitorMode, uint refreshRate, string outputFile)
+        {
+            return Code(() => StartMonitoring(refreshRate, outputFile, false));
+        }
+
+        // The output is given as "file;CSV;SAVEALWAYS".
+        public int StartMonitor2(string monitorMode, string DAQEventName, uint refreshRate, string outputFile)
+        {
+            return Code(() =>
+            {
+                if (string.IsNullOrEmpty(DAQEventName))
+                    return ReturnCodes.ERR_INVALID_PARAMETER;
+                string file;
+                return CsvOutput(outputFile, out file) ? StartMonitoring(refreshRate, file, false) : ReturnCodes.ERR_NOT_SUPPORTED;
+            });
+        }
+
+        // As StartMonitor2, with a column of the active fault codes.
+        public int StartMonitorWithFaultLogging(string monitorMode, uint refreshRate, uint faultLogRate, string outputFile)
+        {
+            return Code(() =>
+            {
+                string file;
+                return CsvOutput(outputFile, out file) ? StartMonitoring(refreshRate, file, true) : ReturnCodes.ERR_NOT_SUPPORTED;
+            });
+        }
+
+        private static bool CsvOutput(string output, out string file)
+        {
+            string[] fields = (output ?? string.Empty).Split(';');
+            file = fields[0].Trim();
+            return fields.Length > 1 && fields[1].Trim().Equals("CSV", StringComparison.OrdinalIgnoreCase);
+        }
+
+        // "Null" logs to no file; a file needs SynchronizedValues=1.
+        private ReturnCodes StartMonitoring(uint refreshRate, string outputFile, bool withFaults)
+        {
+            if (monitored.Count == 0)
+                return ReturnCodes.PARAMETER_LIST_IS_EMPTY;
+            if (refreshRate == 0)
+                return ReturnCodes.ERR_INVALID_PARAMETER;
+            if (monitoring)
+                return ReturnCodes.ERR_MONITORING_SESSION_NOT_AVAILABLE;
+            if (!string.Equals(outputFile, "Null", StringComparison.OrdinalIgnoreCase))
+            {
+                string synchronized;
+                if (!config.TryGetValue("SynchronizedValues", out synchronized) || synchronized != "1")
+                    return ReturnCodes.ERR_INVALID_CONFIG_VALUE;
+                monitorLog = StartLog(outputFile, monitored.ToArray(), TimeSpan.FromSeconds(1.0 / refreshRate), withFaults);
+                if (monitorLog == null)
+                    return ReturnCodes.ERR_CREATING_MONITOR_FILE;
+            }
+            monitoring = true;
+            return ReturnCodes.SUCCESS;
+        }
+
+        public int StopMonitor()
+        {
+            return Code(() =>
+            {
+                if (!monitoring)
+                    return ReturnCodes.ERR_INVALID_ACTION;
+                monitorLog?.Dispose();
+                monitorLog = null;
+                monitoring = false;
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        public int StartBroadcast()
+        {
+            return Code(() =>
+            {
+                broadcasting = true;
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        public int StopBroadcast()
+        {
+            return Code(() =>
+            {
+                broadcasting = false;
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        public int AddBroadcastParameters(uint sourceAddress, string parameterList)
+        {
+            return Code(() =>
+            {
+                string[] names = List(parameterList);
+                if (names.Length == 0)
+                    return ReturnCodes.PARAMETER_LIST_IS_EMPTY;
+                if (!names.All(parameters.ContainsKey))
+                    return ReturnCodes.ERR_INVALID_PARAMETER;
+                broadcast.AddRange(names.Except(broadcast).Distinct());
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        public int RemoveBroadcastParameters(uint sourceAddress, string parameterList)
+        {
+            return Code(() =>
+            {
+                string[] names = List(parameterList);
+                if (!names.All(broadcast.Contains))
+                    return ReturnCodes.ERR_INVALID_PARAMETER;
+                broadcast.RemoveAll(names.Contains);
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        // The refresh rate is in milliseconds.
+        public int StartLoggingPublicBroadcast(int refreshRate, string loggingMode, string outputFile)
+        {
+            return Code(() =>
+            {
+                if (!broadcasting)
+                    return ReturnCodes.ERR_INVALID_CONNECTION_FOR_BROADCAST_MONITORING;
+                if (broadcast.Count == 0)
+                    return ReturnCodes.PARAMETER_LIST_IS_EMPTY;
+                if (refreshRate <= 0)
+                    return ReturnCodes.ERR_INVALID_PARAMETER;
+                broadcastLog?.Dispose();
+                broadcastLog = StartLog(outputFile, broadcast.ToArray(), TimeSpan.FromMilliseconds(refreshRate), false);
+                return broadcastLog == null ? ReturnCodes.ERR_CREATING_MONITOR_FILE : ReturnCodes.SUCCESS;
+            });
+        }
+
+        public int StopLoggingPublicBroadcast()
+        {
+            return Code(() =>
+            {
+                if (broadcastLog == null)
+                    return ReturnCodes.ERR_INVALID_ACTION;
+                broadcastLog.Dispose();
+                broadcastLog = null;
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        // The one row writer of the monitor and broadcast logs: a header of Time and the names,
+        // then a row of the current values at once and one each period.
+        private Sampler StartLog(string outputFile, string[] names, TimeSpan period, bool withFaults)
+        {
+            StreamWriter writer = Create(outputFile);
+            if (writer == null)
+                return null;
+            string[] faultColumn = withFaults ? new[] { "ActiveFaults" } : new string[0];
+            writer.WriteLine(string.Join(",", new[] { "Time" }.Concat(names).Concat(faultColumn)));
+            Stopwatch clock = Stopwatch.StartNew();
+            return new Sampler(ecm, period, () =>
+            {
+                string time = clock.Elapsed.TotalSeconds.ToString("0.000", CultureInfo.InvariantCulture);
+                IEnumerable<string> faults = withFaults ? new[] { string.Join(" ", activeFaults) } : new string[0];
+                writer.WriteLine(string.Join(",", new[] { time }.Concat(names.Select(name => parameters[name].Value)).Concat(faults)));
+            }, writer);
+        }
+
+        // Calls sample at once and then each period, under the ECM's lock, until disposed.
+        private sealed class Sampler : IDisposable
+        {
+            private readonly object gate;
+            private readonly Action sample;
+            private readonly IDisposable output;
+            private readonly Timer timer;
+            private bool stopped;
+
+            public Sampler(object gate, TimeSpan period, Action sample, IDisposable output = null)
+            {
+                this.gate = gate;
+                this.sample = sample;
+                this.output = output;
+                Sample();
+                timer = new Timer(state => Sample(), null, period, period);
+            }
+
+            private void Sample()
+            {
+                lock (gate)
+                {
+                    if (!stopped)
+                        sample();
+                }
+            }
+
+            public void Dispose()
+            {
+                lock (gate)
+                {
+                    stopped = true;
+                    timer.Dispose();
+                    output?.Dispose();
+                }
             }
         }
 
-        private int Code(Func<ReturnCodes> call)
+        // Records a sample of the monitored values at once and each multiplier x 100 ms.
+        public int IDLStartRecording(string triggerMode, string stopMode, uint multiplier)
         {
-            return Answer(() => Value(call())).ReturnCode;
+            return Code(() =>
+            {
+                if (!Modes(typeof(IDLTriggerModes)).Contains(triggerMode) || !Modes(typeof(IDLStopModes)).Contains(stopMode) || multiplier == 0)
+                    return ReturnCodes.ERR_INVALID_PARAMETER;
+                if (monitored.Count == 0)
+                    return ReturnCodes.PARAMETER_LIST_IS_EMPTY;
+                if (recording != null)
+                    return ReturnCodes.IDL_ALREADY_RUNNING;
+                string[] names = monitored.ToArray();
+                samples.Clear();
+                recording = new Sampler(ecm, TimeSpan.FromMilliseconds(100.0 * multiplier),
+                    () => samples.Add(names.Select(name => name + " " + parameters[name].Value).ToArray()));
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        private static IEnumerable<string> Modes(Type modes)
+        {
+            return modes.GetFields().Select(field => (string)field.GetValue(null));
+        }
+
+        public int IDLStopRecording()
+        {
+            return Code(() =>
+            {
+                if (recording == null)
+                    return ReturnCodes.ERR_INVALID_ACTION;
+                recording.Dispose();
+                recording = null;
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        public CSHValue IDLGetNumberOfSamplesInModule()
+        {
+            return Answer(() => Value(ReturnCodes.SUCCESS, samples.Count.ToString()));
+        }
+
+        public CSHValue IDLGetDataFromModule()
+        {
+            return Answer(() => recording != null
+                ? Value(ReturnCodes.IDL_DATA_NOT_READY)
+                : Value(ReturnCodes.SUCCESS, samples.Count.ToString()));
+        }
+
+        public CSHValue IDLGetDataSample(uint sampleNumber)
+        {
+            return Answer(() => sampleNumber < samples.Count
+                ? new CSHValue { ReturnCode = (int)ReturnCodes.SUCCESS, ArrayReturnValue = samples[(int)sampleNumber] }
+                : Value(ReturnCodes.ERR_INDEX_OUT_OF_RANGE));
+        }
+
+        // Answers the first index and the number of samples from it to the end index.
+        public CSHValue IDLGetDataFromModuleByIndex(uint startIndex, uint endIndex)
+        {
+            return Answer(() =>
+            {
+                if (startIndex >= samples.Count)
+                    return Value(ReturnCodes.ERR_INDEX_OUT_OF_RANGE);
+                long count = Math.Max(0, Math.Min(endIndex, samples.Count - 1) - (long)startIndex + 1);
+                return new CSHValue { ReturnCode = (int)ReturnCodes.SUCCESS, ArrayReturnValue = new[] { startIndex.ToString(), count.ToString() } };
+            });
+        }
+
+        public int EnableTraceLog(string logFileName)
+        {
+            return Tool(() =>
+            {
+                StreamWriter log = Create(logFileName, true);
+                if (log == null)
+                    return ReturnCodes.ERR_FAILED_TO_ENABLE_TRACELOG;
+                trace?.Dispose();
+                trace = log;
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        public int DisableTraceLog()
+        {
+            return Tool(() =>
+            {
+                if (trace == null)
+                    return ReturnCodes.ERR_FAILED_TO_DISABLE_TRACELOG;
+                trace.Dispose();
+                trace = null;
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        public void SetDatalinkChannelId(ushort channelId)
+        {
+            Tool(() =>
+            {
+                this.channelId = channelId;
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        // Sends one datagram of the monitored parameters, "name=value;" each, and keeps the socket.
+        public int EnableStreaming(ushort portID, string ipAddress)
+        {
+            return Code(() =>
+            {
+                IPAddress address;
+                if (!IPAddress.TryParse(ipAddress ?? string.Empty, out address))
+                    return ReturnCodes.ERR_INVALID_SOCKET;
+                stream?.Close();
+                stream = new UdpClient(address.AddressFamily);
+                byte[] datagram = Encoding.ASCII.GetBytes(string.Concat(monitored.Select(name => name + "=" + parameters[name].Value + ";")));
+                try
+                {
+                    stream.Send(datagram, datagram.Length, new IPEndPoint(address, portID));
+                }
+                catch (SocketException)
+                {
+                    return ReturnCodes.ERR_SOCKET_ERROR_FAILED_TO_SEND;
+                }
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        public int DisableStreaming()
+        {
+            return Tool(() =>
+            {
+                if (stream == null)
+                    return ReturnCodes.ERR_SOCK_NOT_INITIALIZED;
+                stream.Close();
+                stream = null;
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        // One line a range, "address: bytes"; with no ranges given, each run of bytes written so far.
+        public int CalibrationUpload(string uploadCalFileName, string startAddresses, string lengths)
+        {
+            return Code(() =>
+            {
+                string[] starts = List(startAddresses), sizes = List(lengths);
+                if (starts.Length != sizes.Length)
+                    return ReturnCodes.ERR_INVALID_INPUT_ARGUMENTS;
+                List<ulong[]> ranges = new List<ulong[]>();
+                for (int i = 0; i < starts.Length; i++)
+                {
+                    ulong start, length;
+                    if (!TryParseHex(starts[i], out start) || !ulong.TryParse(sizes[i], out length) || length == 0)
+                        return ReturnCodes.ERR_INVALID_INPUT_ARGUMENTS;
+                    ranges.Add(new[] { start, length });
+                }
+                if (starts.Length == 0)
+                {
+                    foreach (ulong address in memory.Keys.OrderBy(address => address))
+                    {
+                        ulong[] last = ranges.LastOrDefault();
+                        if (last != null && last[0] + last[1] == address)
+                            last[1]++;
+                        else
+                            ranges.Add(new[] { address, 1UL });
+                    }
+                }
+                using (StreamWriter file = Create(uploadCalFileName))
+                {
+                    if (file == null)
+                        return ReturnCodes.CAL_UPLOAD_FAILED;
+                    foreach (ulong[] range in ranges)
+                        file.WriteLine("0x" + range[0].ToString("X") + ": " + ReadMemory(range[0], range[1]));
+                }
+                uploaded = true;
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        public CSHValue GetCalibrationUploadProgress()
+        {
+            lock (ecm)
+            {
+                return uploaded ? Value(ReturnCodes.SUCCESS, "100") : Value(ReturnCodes.CAL_UPLOAD_HAS_NOT_STARTED, "0");
+            }
+        }
+
+        // The parameters as name=value lines.
+        public int SaveCalibration(string calibrationFileName)
+        {
+            return Code(() =>
+            {
+                if (string.IsNullOrEmpty(calibrationFileName))
+                    return ReturnCodes.ERR_NULL_INPUT;
+                using (StreamWriter file = Create(calibrationFileName))
+                {
+                    if (file == null)
+                        return ReturnCodes.ERR_INVALID_CAL_FILE;
+                    foreach (KeyValuePair<string, Parameter> parameter in parameters)
+                        file.WriteLine(parameter.Key + "=" + parameter.Value.Value);
+                }
+                return ReturnCodes.SUCCESS;
+            });
+        }
+
+        // No reflash can start without a licence.
+        public CSHValue GetCalibrationTransferProgress()
+        {
+            return Value(ReturnCodes.REFLASH_HAS_NOT_STARTED, "0");
+        }
+
+        // Every call that reaches the ECM comes through here, one at a time; once the ECM is
+        // detached it answers ERR_NOT_CONNECTED. An enabled trace log gets a line for each call.
+        private CSHValue Answer(Func<CSHValue> call, [CallerMemberName] string operation = null)
+        {
+            lock (ecm)
+            {
+                if (!connected)
+                    return Value(ReturnCodes.ERR_NOT_CONNECTED);
+                if (trace != null)
+                    trace.WriteLine(operation + " datalinkChannelId=" + channelId);
+                return call();
+            }
+        }
+
+        private int Code(Func<ReturnCodes> call, [CallerMemberName] string operation = null)
+        {
+            return Answer(() => Value(call()), operation).ReturnCode;
+        }
+
+        // A call that the tool answers without the ECM.
+        private int Tool(Func<ReturnCodes> call)
+        {
+            lock (ecm)
+            {
+                return (int)call();
+            }
+        }
+
+        // A file for a log or a calibration; null where it can't be made.
+        private static StreamWriter Create(string file, bool append = false)
+        {
+            try
+            {
+                return new StreamWriter(file, append) { AutoFlush = true };
+            }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is NotSupportedException)
+            {
+                return null;
+            }
         }
 
         // One answer a name, in order; an unknown name leaves its entry empty.

@@ -88,6 +88,111 @@ namespace Torlalor.ScriptingServiceManager
 
         [OperationContract]
         CSHValue SendOperation(string operation, string inputArguments);
+
+        [OperationContract]
+        CSHValue GetActiveFaultCodes();
+
+        [OperationContract]
+        CSHValue GetInactiveFaultCodes();
+
+        [OperationContract]
+        CSHValue GetAllFaultCodes();
+
+        [OperationContract]
+        int ClearActiveFaultCodes();
+
+        [OperationContract]
+        int ClearInactiveFaultCodes();
+
+        [OperationContract]
+        int ClearAllFaultCodes();
+
+        [OperationContract]
+        int ClearFaultCodes(string faultType);
+
+        [OperationContract]
+        int AddMonitorParameter(string parameter);
+
+        [OperationContract]
+        int RemoveMonitorParameter(string parameter);
+
+        [OperationContract]
+        int RemoveAllMonitorParameters();
+
+        [OperationContract]
+        int StartMonitor(string monitorMode, uint refreshRate, string outputFile);
+
+        [OperationContract]
+        int StartMonitor2(string monitorMode, string DAQEventName, uint refreshRate, string outputFile);
+
+        [OperationContract]
+        int StartMonitorWithFaultLogging(string monitorMode, uint refreshRate, uint faultLogRate, string outputFile);
+
+        [OperationContract]
+        int StopMonitor();
+
+        [OperationContract]
+        int StartBroadcast();
+
+        [OperationContract]
+        int StopBroadcast();
+
+        [OperationContract]
+        int AddBroadcastParameters(uint sourceAddress, string parameterList);
+
+        [OperationContract]
+        int RemoveBroadcastParameters(uint sourceAddress, string parameterList);
+
+        [OperationContract]
+        int StartLoggingPublicBroadcast(int refreshRate, string loggingMode, string outputFile);
+
+        [OperationContract]
+        int StopLoggingPublicBroadcast();
+
+        [OperationContract]
+        int IDLStartRecording(string triggerMode, string stopMode, uint multiplier);
+
+        [OperationContract]
+        int IDLStopRecording();
+
+        [OperationContract]
+        CSHValue IDLGetNumberOfSamplesInModule();
+
+        [OperationContract]
+        CSHValue IDLGetDataFromModule();
+
+        [OperationContract]
+        CSHValue IDLGetDataSample(uint sampleNumber);
+
+        [OperationContract]
+        CSHValue IDLGetDataFromModuleByIndex(uint startIndex, uint endIndex);
+
+        [OperationContract]
+        int EnableTraceLog(string logFileName);
+
+        [OperationContract]
+        int DisableTraceLog();
+
+        [OperationContract]
+        void SetDatalinkChannelId(ushort channelId);
+
+        [OperationContract]
+        int EnableStreaming(ushort portID, string ipAddress);
+
+        [OperationContract]
+        int DisableStreaming();
+
+        [OperationContract]
+        int CalibrationUpload(string uploadCalFileName, string startAddresses, string lengths);
+
+        [OperationContract]
+        CSHValue GetCalibrationUploadProgress();
+
+        [OperationContract]
+        int SaveCalibration(string calibrationFileName);
+
+        [OperationContract]
+        CSHValue GetCalibrationTransferProgress();
     }
 
     [DataContract]

@@ -1,5 +1,5 @@
 using System;
-using VALLAREL;
+using Torlalor.ScriptingServiceManager;
 using Xunit;
 
 // One stand-in tool at a time serves the service's address.
@@ -15,6 +15,18 @@ namespace VALLAREL.Tests
         public void Dispose()
         {
             Client.CleanUpCSHClient();
+        }
+    }
+
+    // A test class whose tests share one CSHClient.
+    public abstract class CSHClientTests : IClassFixture<CSHClientFixture>
+    {
+        protected const int InvalidParameter = (int)ReturnCodes.ERR_INVALID_PARAMETER;
+        protected readonly CSHClient csh;
+
+        protected CSHClientTests(CSHClientFixture fixture)
+        {
+            csh = fixture.Client;
         }
     }
 }

@@ -4,13 +4,11 @@ using Xunit;
 namespace VALLAREL.Tests
 {
     // A class of its own: it closes the connection that the other classes' ECM keeps.
-    public class ConnectionTests : IClassFixture<CSHClientFixture>
+    public class ConnectionTests : CSHClientTests
     {
-        private readonly CSHClient csh;
-
         public ConnectionTests(CSHClientFixture fixture)
+            : base(fixture)
         {
-            csh = fixture.Client;
         }
 
         [Fact]

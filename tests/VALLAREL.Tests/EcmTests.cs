@@ -5,14 +5,11 @@ using Xunit;
 namespace VALLAREL.Tests
 {
     // Part 1 of the stand-in ECM: parameters, memory, metadata, change lock, security, config, operations.
-    public class EcmTests : IClassFixture<CSHClientFixture>
+    public class EcmTests : CSHClientTests
     {
-        private const int InvalidParameter = (int)ReturnCodes.ERR_INVALID_PARAMETER;
-        private readonly CSHClient csh;
-
         public EcmTests(CSHClientFixture fixture)
+            : base(fixture)
         {
-            csh = fixture.Client;
         }
 
         [Fact]

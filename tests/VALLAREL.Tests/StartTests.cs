@@ -3,13 +3,11 @@ using Xunit;
 
 namespace VALLAREL.Tests
 {
-    public class StartTests : IClassFixture<CSHClientFixture>
+    public class StartTests : CSHClientTests
     {
-        private readonly CSHClient csh;
-
         public StartTests(CSHClientFixture fixture)
+            : base(fixture)
         {
-            csh = fixture.Client;
         }
 
         [Fact]
