@@ -123,7 +123,7 @@ namespace Torlalor.ScriptingServiceManager
         {
             ulong address;
             int code = Code(() => TryParseHex(deviceAddress, out address) && address == this.deviceAddress ? ReturnCodes.SUCCESS : ReturnCodes.ERR_NO_RESPONSE);
-            return code == (int)ReturnCodes.SUCCESS ? code : (int)ReturnCodes.ERR_NO_RESPONSE;
+            return code == (int)ReturnCodes.ERR_NOT_CONNECTED ? (int)ReturnCodes.ERR_NO_RESPONSE : code;
         }
 
         public CSHValue ReadParameter(string parameterName)
