@@ -32,7 +32,6 @@ namespace System.ServiceModel
         {
         }
 
-
         public override BindingElement Clone()
         {
             return new PipeOverTcpTransportBindingElement(this);
