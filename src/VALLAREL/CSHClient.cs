@@ -99,6 +99,7 @@ namespace VALLAREL
                         }
                     };
                     process.Start();
+                    process.Dispose();
                 }
                 else
                 {
@@ -141,6 +142,7 @@ namespace VALLAREL
                             Trace.WriteLine("CSHService Signal Received :" + n);
                             serviceLicenseCheck = true;
                         }
+                        ewhCSHService.Dispose();
                     }
                     else
                     {
@@ -157,10 +159,10 @@ namespace VALLAREL
             }
             catch (Exception ex)
             {
-                // Any failure while waiting becomes a generic exception, which the constructor
-                // turns into ERROR_GENERAL_ERROR.
+                // Any failure while waiting becomes a generic exception that carries it as its
+                // cause, which the constructor turns into ERROR_GENERAL_ERROR.
                 serviceLicenseCheck = false;
-                throw new System.Exception("Could not run Calterm or failed to start service.");
+                throw new System.Exception("Could not run Calterm or failed to start service.", ex);
             }
         }
 
