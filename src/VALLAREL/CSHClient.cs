@@ -184,7 +184,7 @@ namespace VALLAREL
                         installationPath = rkey.GetValue("ExecutablePath").ToString();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 installationPath = string.Empty;
             }
@@ -229,7 +229,7 @@ namespace VALLAREL
                 message = "Error: " + ex.Message;
                 Trace.WriteLine("TestCSHInterface " + message);
             }
-            return (int)(ErrorCodes.SUCCESS);
+            return (int)ErrorCodes.SUCCESS;
         }
 
         public int OpenConnection(string datalinkDriver, UInt16 datalinkId, string metadataFile, string protocol, string deviceAddress, string toolAddress)
@@ -485,7 +485,7 @@ namespace VALLAREL
 
         public int SendOperation(string operation, string inputArguments, out string outputArguments, out string deviceResponse)
         {
-            CSHValue value = new CSHValue();
+            CSHValue value;
             deviceResponse = string.Empty;
             outputArguments = string.Empty;
             value = _serviceClient.SendOperation(operation, inputArguments);
