@@ -15,10 +15,10 @@ namespace VALLAREL
             try
             {
                 EndpointAddress endpoint = new EndpointAddress("net.pipe://localhost/Torlalor.ScriptingServiceManager.CSHService");
-                ChannelFactory<T> cl = new ChannelFactory<T>(new System.ServiceModel.NetNamedPipeBinding(), endpoint);
-                T context = cl.CreateChannel();
-                ((IContextChannel)context).OperationTimeout = new TimeSpan(0, 15, 0);
-                return context;
+                ChannelFactory<T> factory = new ChannelFactory<T>(new System.ServiceModel.NetNamedPipeBinding(), endpoint);
+                T channel = factory.CreateChannel();
+                ((IContextChannel)channel).OperationTimeout = new TimeSpan(0, 15, 0);
+                return channel;
             }
             catch(Exception ex)
             {
