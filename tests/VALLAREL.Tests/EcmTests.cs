@@ -4,7 +4,7 @@ using Xunit;
 
 namespace VALLAREL.Tests
 {
-    // Part 1 of the stand-in ECM: parameters, memory, metadata, change lock, security, config, operations.
+    // The stand-in ECM's parameters, memory, metadata, change lock, security, config, operations.
     public class EcmTests : CSHClientTests
     {
         public EcmTests(CSHClientFixture fixture)

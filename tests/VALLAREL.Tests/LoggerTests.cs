@@ -9,7 +9,7 @@ using Xunit;
 
 namespace VALLAREL.Tests
 {
-    // Part 2 of the stand-in ECM: faults, monitoring, broadcast logging, data logger, trace log,
+    // The stand-in ECM's faults, monitoring, broadcast logging, data logger, trace log,
     // streaming, calibration files.
     public class LoggerTests : CSHClientTests
     {
